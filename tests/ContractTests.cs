@@ -11,16 +11,16 @@ public class ContractTests
 {
     static readonly XNamespace Xsi = "http://www.w3.org/2001/XMLSchema-instance";
 
+    static DataContractSerializer Serializer<T>() => new DataContractSerializer(typeof(T), new[] { typeof(ConfigurationModel) });
+
     static string Write<T>(T value)
     {
         var stream = new MemoryStream();
-        new DataContractSerializer(typeof(T), new[] { typeof(ConfigurationModel) }).WriteObject(stream, value);
+        Serializer<T>().WriteObject(stream, value);
         return Encoding.UTF8.GetString(stream.ToArray());
     }
 
-    static T Read<T>(string xml) =>
-        (T)new DataContractSerializer(typeof(T), new[] { typeof(ConfigurationModel) })
-            .ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(xml)));
+    static T Read<T>(string xml) => (T)Serializer<T>().ReadObject(new MemoryStream(Encoding.UTF8.GetBytes(xml)));
 
     [Fact]
     public void PolicyWritesEveryMemberAndReadsBack()
@@ -63,10 +63,11 @@ public class ContractTests
             new ConfigurationModel { applicationId = "a", configName = "x" },
             new ConfigurationModel { applicationId = "b", configValue = "y" },
         } };
-        Assert.Contains("_x003C_config_x003E_k__BackingField", Write(root));
-        var back = Read<ConfigurationModelRoot>(Write(root));
+        var xml = Write(root);
+        Assert.Contains("_x003C_config_x003E_k__BackingField", xml);
+        var back = Read<ConfigurationModelRoot>(xml);
         Assert.Equal(new[] { "a", "b" }, back.config.Select(c => c.applicationId));
-        Assert.Equal(Write(root), Write(back));
+        Assert.Equal(xml, Write(back));
         Assert.Null(Read<ConfigurationModelRoot>(Write(new ConfigurationModelRoot())).config);
     }
 
